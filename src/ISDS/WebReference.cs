@@ -117,6 +117,17 @@ namespace ISDS {
         public System.Nullable<bool> AmbiguousRecipient;
     }
 
+    public struct ISDSDeliveredFiles {
+        
+        public string[] FileDescr;
+        
+        public string[] MimeType;
+        
+        public tFilesArrayDmFileDmFileMetaType[] MetaType;
+        
+        public byte[][] Content;
+    }
+
     public struct ISDSDeliveredMessage {
         
         public ISDSDeliveredFiles DeliveredFiles;
