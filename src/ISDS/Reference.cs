@@ -21,7 +21,7 @@ namespace ISDS {
                 }
             }
             
-            request.GetResponse();
+            request.GetResponse().Close();
         }
         #endregion
     }
