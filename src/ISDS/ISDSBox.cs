@@ -108,8 +108,7 @@ namespace ISDS {
         }
         
         private static ISDSMessageInfo[] Records(tListOfMessOutput output, out int statusCode, out string statusMessage) {
-            statusCode = int.Parse(output.dmStatus.dmStatusCode);
-            statusMessage = output.dmStatus.dmStatusMessage;
+            statusCode = Status(output.dmStatus, out statusMessage);
             return Array.ConvertAll(output.dmRecords ?? new tRecord[0], x => {
                 ISDSMessageInfo info = new ISDSMessageInfo();
                 info.Ordinal = int.Parse(x.dmOrdinal);
@@ -126,8 +125,7 @@ namespace ISDS {
             tIDMessInput input = new tIDMessInput();
             input.dmID = dmID;
             tMessDownOutput output = this.GetService<dmOperationsWebService>(ISDSServiceType.Operation).MessageDownload(input);
-            statusCode = int.Parse(output.dmStatus.dmStatusCode);
-            statusMessage = output.dmStatus.dmStatusMessage;
+            statusCode = Status(output.dmStatus, out statusMessage);
             ISDSDeliveredMessage message = new ISDSDeliveredMessage();
             if (output.dmReturnedMessage != null) {
                 tFilesArrayDmFile[] files = output.dmReturnedMessage.dmDm.dmFiles ?? new tFilesArrayDmFile[0];
@@ -148,8 +146,7 @@ namespace ISDS {
             tIDMessInput input = new tIDMessInput();
             input.dmID = dmID;
             tSignedMessDownOutput output = this.GetService<dmOperationsWebService>(ISDSServiceType.Operation).SignedSentMessageDownload(input);
-            statusCode = int.Parse(output.dmStatus.dmStatusCode);
-            statusMessage = output.dmStatus.dmStatusMessage;
+            statusCode = Status(output.dmStatus, out statusMessage);
             return output.dmSignature;
         }
         
@@ -169,9 +166,13 @@ namespace ISDS {
                 input.dmFiles[i].dmEncodedContent = files.Content[i];
             }
             tMessageCreateOutput output = this.GetService<dmOperationsWebService>(ISDSServiceType.Operation).CreateMessage(input);
-            statusCode = int.Parse(output.dmStatus.dmStatusCode);
-            statusMessage = output.dmStatus.dmStatusMessage;
+            statusCode = Status(output.dmStatus, out statusMessage);
             return output.dmID;
+        }
+        
+        private static int Status(tStatus status, out string statusMessage) {
+            statusMessage = status.dmStatusMessage;
+            return int.Parse(status.dmStatusCode);
         }
         
         /// <summary>
