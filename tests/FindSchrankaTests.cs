@@ -32,8 +32,9 @@ public class FindSchrankaTests
         string vysledek, kod, zprava;
         isds.NajdiSchrankuFO(true, "urad01", "Heslo123", null, true, "", "Novák", "", new DateTime(1900, 1, 1), out vysledek, out kod, out zprava);
         Assert.Contains("\"fyz0001\",\"FO\"", vysledek);
-        isds.NajdiSchrankuFO(true, "urad01", "Heslo123", null, true, "", "Novák", "", new DateTime(1980, 1, 1), out vysledek, out kod, out zprava);
+        Assert.True(isds.NajdiSchrankuFO(true, "urad01", "Heslo123", null, true, "", "Novák", "", new DateTime(1980, 1, 1), out vysledek, out kod, out zprava));
         Assert.Equal("2", kod);
+        Assert.Equal("Nenalezeno.", zprava);
         Assert.DoesNotContain("fyz0001", vysledek);
     }
 

@@ -71,7 +71,7 @@ namespace ISDS {
             statusCode = int.Parse(output.dbStatus.dbStatusCode);
             statusMessage = output.dbStatus.dbStatusMessage;
             statusRefNumber = output.dbStatus.dbStatusRefNumber;
-            return Array.ConvertAll(output.dbResults, x => (ISDSOwnerInfo)Copy(x, new ISDSOwnerInfo()));
+            return output.dbResults == null ? null : Array.ConvertAll(output.dbResults, x => (ISDSOwnerInfo)Copy(x, new ISDSOwnerInfo()));
         }
         
         /// <summary>

@@ -148,6 +148,8 @@ namespace ISDSServer
                     || (wanted is string ? string.Equals((string)wanted, (string)field.GetValue(box), StringComparison.OrdinalIgnoreCase) : wanted.Equals(field.GetValue(box)));
             })).ToArray();
             output.dbStatus = output.dbResults.Length > 0 ? DbStatus("0000", "Provedeno úspěšně.") : DbStatus("0002", "Nenalezeno.");
+            // An error status comes without a result array.
+            output.dbResults = output.dbResults.Length > 0 ? output.dbResults : null;
             return output;
         }
 

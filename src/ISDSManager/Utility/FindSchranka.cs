@@ -174,9 +174,8 @@ namespace ISDSManager.Utility
                     string text2;
                     ISDS.ISDSOwnerInfo[] ds = isDsBox.FindDataBox(iSDSOwnerInfo, out num, out text, out text2);
                     // FindDataBox's status text goes to errMsg while the second text output is not
-                    // used; if ds comes back null, FillVysledek throws and the outer handler
-                    // reports a connection error.
-                    vysledek = FindSchranka.FillVysledek(ds, typ);
+                    // used; an error status comes without results, which gives just the header.
+                    vysledek = FindSchranka.FillVysledek(ds ?? new ISDS.ISDSOwnerInfo[0], typ);
                     errCode = num.ToString();
                     errMsg = text;
                     result = true;
