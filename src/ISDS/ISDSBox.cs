@@ -71,7 +71,7 @@ namespace ISDS {
             statusCode = int.Parse(output.dbStatus.dbStatusCode);
             statusMessage = output.dbStatus.dbStatusMessage;
             statusRefNumber = output.dbStatus.dbStatusRefNumber;
-            return output.dbResults == null ? null : Array.ConvertAll(output.dbResults, x => (ISDSOwnerInfo)Copy(x, new ISDSOwnerInfo()));
+            return Array.ConvertAll(output.dbResults ?? new tDbOwnerInfo[0], x => (ISDSOwnerInfo)Copy(x, new ISDSOwnerInfo()));
         }
         
         /// <summary>

@@ -175,7 +175,7 @@ namespace ISDSManager.Utility
                     ISDS.ISDSOwnerInfo[] ds = isDsBox.FindDataBox(iSDSOwnerInfo, out num, out text, out text2);
                     // FindDataBox's status text goes to errMsg while the second text output is not
                     // used; an error status comes without results, which gives just the header.
-                    vysledek = FindSchranka.FillVysledek(ds ?? new ISDS.ISDSOwnerInfo[0], typ);
+                    vysledek = FindSchranka.FillVysledek(ds, typ);
                     errCode = num.ToString();
                     errMsg = text;
                     result = true;
