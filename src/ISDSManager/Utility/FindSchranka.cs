@@ -69,12 +69,12 @@ namespace ISDSManager.Utility
         /// </summary>
         public static bool NajdiPozadovanouSchranku(bool test, string jmeno, string heslo, string certifikat, bool prihlasit, string typ, string fSchrankaID, string fIC, string fLastName, string fFirmaName, string fLastNameBirth, DateTime fBirthDate, string fTyp, out string vysledek, out string errCode, out string errMsg)
         {
-            ISDS.tDbType typ2 = ISDS.tDbType.PO;
-            // An empty fTyp keeps the search without a box type; typ2 is only copied into the
+            ISDS.tDbType dbType = ISDS.tDbType.PO;
+            // An empty fTyp keeps the search without a box type; dbType is only copied into the
             // query when fTyp is non-empty, so the PO default here never reaches the server.
             if (fTyp != "")
             {
-                typ2 = FindSchranka.GetTypByID(fTyp);
+                dbType = FindSchranka.GetTypByID(fTyp);
             }
             vysledek = string.Empty;
             ISDS.ISDSBox isDsBox = null;
@@ -151,7 +151,7 @@ namespace ISDSManager.Utility
                     iSDSOwnerInfo.dbID = fSchrankaID;
                     if (fTyp.Length != 0)
                     {
-                        iSDSOwnerInfo.dbType = new ISDS.tDbType?(typ2);
+                        iSDSOwnerInfo.dbType = new ISDS.tDbType?(dbType);
                     }
                     iSDSOwnerInfo.email = "";
                     iSDSOwnerInfo.firmName = fFirmaName;
@@ -169,15 +169,15 @@ namespace ISDSManager.Utility
                     // blank strings are sent rather than nulls for fields the caller cannot set.
                     iSDSOwnerInfo.dbState = 1;
                     iSDSOwnerInfo.dbOpenAddressing = new bool?(false);
-                    int num;
-                    string text;
-                    string text2;
-                    ISDS.ISDSOwnerInfo[] ds = isDsBox.FindDataBox(iSDSOwnerInfo, out num, out text, out text2);
-                    // FindDataBox's status text goes to errMsg while the second text output is not
+                    int statusCode;
+                    string statusMessage;
+                    string statusRefNumber;
+                    ISDS.ISDSOwnerInfo[] ds = isDsBox.FindDataBox(iSDSOwnerInfo, out statusCode, out statusMessage, out statusRefNumber);
+                    // FindDataBox's status text goes to errMsg while statusRefNumber is not
                     // used; an error status comes without results, which gives just the header.
                     vysledek = FindSchranka.FillVysledek(ds, typ);
-                    errCode = num.ToString();
-                    errMsg = text;
+                    errCode = statusCode.ToString();
+                    errMsg = statusMessage;
                     result = true;
                 }
                 finally
@@ -275,8 +275,8 @@ namespace ISDSManager.Utility
                 {
                     isDsBox = ObsluhaSchranky.m_ActiveBox;
                 }
-                string text;
-                int num;
+                string statusMessage;
+                int state;
                 try
                 {
                     if (prihlasit)
@@ -284,33 +284,33 @@ namespace ISDSManager.Utility
                         isDsBox.PortalType = (test ? ISDS.PortalType.CZebox : ISDS.PortalType.Final);
                         isDsBox.Connect();
                     }
-                    // The server's own text in text is discarded; retMsg comes only from the local
+                    // The server's own statusMessage is discarded; retMsg comes only from the local
                     // table below.
-                    num = isDsBox.CheckDataBox(fSchrankaID, out text);
-                    retCode = num.ToString();
+                    state = isDsBox.CheckDataBox(fSchrankaID, out statusMessage);
+                    retCode = state.ToString();
                     // Zero or negative values are treated as errors; values above 5 are reported
                     // as unknown but still count as success.
-                    if (num <= 0)
+                    if (state <= 0)
                     {
                         retMsg = "Došlo k chybě";
                     }
-                    else if (num == 1)
+                    else if (state == 1)
                     {
                         retMsg = "DS je dostupná";
                     }
-                    else if (num == 2)
+                    else if (state == 2)
                     {
                         retMsg = "DS je dočasně znepřístupněna, může být v později opět zpřístupněna";
                     }
-                    else if (num == 3)
+                    else if (state == 3)
                     {
                         retMsg = "DS je dosud neaktivní, existuje méně než 15 dní a dosud se do ní nikdo nepřihlásil";
                     }
-                    else if (num == 4)
+                    else if (state == 4)
                     {
                         retMsg = "DS je trvale znepřístupněna, čeká 3 roky na smazání";
                     }
-                    else if (num == 5)
+                    else if (state == 5)
                     {
                         retMsg = "DS je smazána (přesto existuje v ISDS)";
                     }
@@ -318,7 +318,7 @@ namespace ISDSManager.Utility
                     {
                         retMsg = "Neznámý stav schránky";
                     }
-                    result = num > 0;
+                    result = state > 0;
                     return result;
                 }
                 finally

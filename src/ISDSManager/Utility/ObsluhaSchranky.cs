@@ -115,21 +115,21 @@ namespace ISDSManager.Utility
                 {
                     return false;
                 }
-                int num = 0;
-                string text = "";
+                int statusCode = 0;
+                string statusMessage = "";
                 ISDS.ISDSMessageInfo[] zpravy = new ISDS.ISDSMessageInfo[0];
                 if (prijate)
                 {
-                    zpravy = isDsBox.GetListOfReceivedMessages(fZpravyDatumOd, fZpravyDatumDo, fOrgJednotka, fFilter, fZaznamOd, fZaznamLimit, out num, out text);
+                    zpravy = isDsBox.GetListOfReceivedMessages(fZpravyDatumOd, fZpravyDatumDo, fOrgJednotka, fFilter, fZaznamOd, fZaznamLimit, out statusCode, out statusMessage);
                 }
-                if (odeslane && num == 0)
+                if (odeslane && statusCode == 0)
                 {
-                    zpravy = zpravy.Concat(isDsBox.GetListOfSentMessages(fZpravyDatumOd, fZpravyDatumDo, fOrgJednotka, fFilter, fZaznamOd, fZaznamLimit, out num, out text)).ToArray();
+                    zpravy = zpravy.Concat(isDsBox.GetListOfSentMessages(fZpravyDatumOd, fZpravyDatumDo, fOrgJednotka, fFilter, fZaznamOd, fZaznamLimit, out statusCode, out statusMessage)).ToArray();
                 }
                 vysledek = ObsluhaSchranky.FillVysledek(zpravy);
-                retCode = num.ToString();
-                retMsg = text;
-                return num == 0;
+                retCode = statusCode.ToString();
+                retMsg = statusMessage;
+                return statusCode == 0;
             }
             catch (System.Exception ex)
             {
@@ -181,12 +181,12 @@ namespace ISDSManager.Utility
                 {
                     return false;
                 }
-                int num;
-                string text;
-                ISDS.ISDSDeliveredMessage zprava = isDsBox.MessageDownload(msgID, out num, out text);
-                retCode = num.ToString();
-                retMsg = text;
-                if (num != 0)
+                int statusCode;
+                string statusMessage;
+                ISDS.ISDSDeliveredMessage zprava = isDsBox.MessageDownload(msgID, out statusCode, out statusMessage);
+                retCode = statusCode.ToString();
+                retMsg = statusMessage;
+                if (statusCode != 0)
                 {
                     return false;
                 }
@@ -230,12 +230,12 @@ namespace ISDSManager.Utility
                 {
                     return false;
                 }
-                int num;
-                string text;
-                byte[] zfo = isDsBox.SignedSentMessageDownload(msgID, out num, out text);
-                retCode = num.ToString();
-                retMsg = text;
-                if (num != 0)
+                int statusCode;
+                string statusMessage;
+                byte[] zfo = isDsBox.SignedSentMessageDownload(msgID, out statusCode, out statusMessage);
+                retCode = statusCode.ToString();
+                retMsg = statusMessage;
+                if (statusCode != 0)
                 {
                     return false;
                 }
@@ -288,12 +288,12 @@ namespace ISDSManager.Utility
                 {
                     return false;
                 }
-                int num;
-                string text;
-                sendMessageID = isDsBox.CreateMessage(dm, ovm, soubory, out num, out text) ?? string.Empty;
-                retCode = num.ToString();
-                retMsg = text;
-                return num == 0;
+                int statusCode;
+                string statusMessage;
+                sendMessageID = isDsBox.CreateMessage(dm, ovm, soubory, out statusCode, out statusMessage) ?? string.Empty;
+                retCode = statusCode.ToString();
+                retMsg = statusMessage;
+                return statusCode == 0;
             }
             catch (System.Exception ex)
             {
