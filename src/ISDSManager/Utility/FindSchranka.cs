@@ -105,8 +105,7 @@ namespace ISDSManager.Utility
                         {
                             errCode = "-1";
                             errMsg = "Chyba při přihlášení certifikátem";
-                            result = false;
-                            return result;
+                            return false;
                         }
                     }
                 }
@@ -141,7 +140,7 @@ namespace ISDSManager.Utility
                     // DateTime.MinValue or any earlier date to leave birth date out of the search.
                     if (fBirthDate.Year >= 1901)
                     {
-                        iSDSOwnerInfo.biDate = new DateTime?(fBirthDate);
+                        iSDSOwnerInfo.biDate = fBirthDate;
                     }
                     else
                     {
@@ -151,7 +150,7 @@ namespace ISDSManager.Utility
                     iSDSOwnerInfo.dbID = fSchrankaID;
                     if (fTyp.Length != 0)
                     {
-                        iSDSOwnerInfo.dbType = new ISDS.tDbType?(dbType);
+                        iSDSOwnerInfo.dbType = dbType;
                     }
                     iSDSOwnerInfo.email = "";
                     iSDSOwnerInfo.firmName = fFirmaName;
@@ -162,13 +161,13 @@ namespace ISDSManager.Utility
                     iSDSOwnerInfo.pnLastNameAtBirth = fLastNameBirth;
                     iSDSOwnerInfo.pnMiddleName = "";
                     iSDSOwnerInfo.telNumber = "";
-                    iSDSOwnerInfo.dbEffectiveOVM = new bool?(false);
+                    iSDSOwnerInfo.dbEffectiveOVM = false;
                     iSDSOwnerInfo.Identifier = "";
                     iSDSOwnerInfo.RegistryCode = "";
                     // These fixed values go into the query together with the caller's filters;
                     // blank strings are sent rather than nulls for fields the caller cannot set.
                     iSDSOwnerInfo.dbState = 1;
-                    iSDSOwnerInfo.dbOpenAddressing = new bool?(false);
+                    iSDSOwnerInfo.dbOpenAddressing = false;
                     int statusCode;
                     string statusMessage;
                     string statusRefNumber;
@@ -266,8 +265,7 @@ namespace ISDSManager.Utility
                         {
                             retCode = "-1";
                             retMsg = "Chyba při přihlášení certifikátem";
-                            result = false;
-                            return result;
+                            return false;
                         }
                     }
                 }
@@ -318,8 +316,7 @@ namespace ISDSManager.Utility
                     {
                         retMsg = "Neznámý stav schránky";
                     }
-                    result = state > 0;
-                    return result;
+                    return state > 0;
                 }
                 finally
                 {

@@ -267,7 +267,7 @@ namespace ISDSManager.Utility
                 ISDS.ISDSDM dm = default(ISDS.ISDSDM);
                 dm.IDRecipient = schrankaPrijemce;
                 dm.Annotation = anotace;
-                dm.AllowSubstDelivery = new bool?(substDelivery);
+                dm.AllowSubstDelivery = substDelivery;
                 dm.LegalTitleLaw = legalTitleLaw;
                 dm.LegalTitlePar = legalTitlePar;
                 dm.LegalTitlePoint = legalTitlePoint;
@@ -282,7 +282,7 @@ namespace ISDSManager.Utility
                 dm.SenderOrgUnitNum = senderOrgUnitNum;
                 dm.SenderRefNumber = senderRefNumber;
                 dm.ToHands = toHands;
-                dm.PersonalDelivery = new bool?(personalDelivery);
+                dm.PersonalDelivery = personalDelivery;
                 ISDS.ISDSBox isDsBox;
                 if (!ObsluhaSchranky.Prihlas(test, jmeno, heslo, certifikat, prihlasit, out isDsBox, out retCode, out retMsg))
                 {
