@@ -89,7 +89,7 @@ namespace ISDSManager.Utility
                     }
                     else
                     {
-                        System.Security.Cryptography.X509Certificates.X509Certificate x509Certificate = CertificateHelper.SelectX509Certificate(certifikat);
+                        X509Certificate x509Certificate = CertificateHelper.SelectX509Certificate(certifikat);
                         if (x509Certificate != null)
                         {
                             if (!test)
@@ -189,7 +189,7 @@ namespace ISDSManager.Utility
                     }
                 }
             }
-            catch (System.Exception ex)
+            catch (Exception ex)
             {
                 errCode = "-1";
                 errMsg = string.Format("Chyba při připojení:\n{0}", ex.Message);
@@ -206,7 +206,7 @@ namespace ISDSManager.Utility
         /// </summary>
         private static string FillVysledek(ISDS.ISDSOwnerInfo[] Results, string typ)
         {
-            System.Text.StringBuilder stringBuilder = new System.Text.StringBuilder();
+            StringBuilder stringBuilder = new StringBuilder();
             stringBuilder.AppendLine("sbID,dbType,ic,pnFirstName,pnLastName,firmName,adCity,adStreet,adNumberInStreet,adNumberInMunicipality,adZipCode,adState");
             foreach (ISDS.ISDSOwnerInfo ds in Results)
             {
@@ -249,7 +249,7 @@ namespace ISDSManager.Utility
                     }
                     else
                     {
-                        System.Security.Cryptography.X509Certificates.X509Certificate x509Certificate = CertificateHelper.SelectX509Certificate(certifikat);
+                        X509Certificate x509Certificate = CertificateHelper.SelectX509Certificate(certifikat);
                         if (x509Certificate != null)
                         {
                             if (!test)
@@ -326,7 +326,7 @@ namespace ISDSManager.Utility
                     }
                 }
             }
-            catch (System.Exception ex)
+            catch (Exception ex)
             {
                 // Any exception from login, Connect or the check, including a null shared box when
                 // prihlasit is false, ends up here as code "-1".

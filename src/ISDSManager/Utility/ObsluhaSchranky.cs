@@ -2,6 +2,8 @@ using ISDS;
 using System;
 using System.IO;
 using System.Linq;
+using System.Security.Cryptography.X509Certificates;
+using System.Text;
 
 namespace ISDSManager.Utility
 {
@@ -41,7 +43,7 @@ namespace ISDSManager.Utility
             }
             else
             {
-                System.Security.Cryptography.X509Certificates.X509Certificate x509Certificate = CertificateHelper.SelectX509Certificate(certifikat);
+                X509Certificate x509Certificate = CertificateHelper.SelectX509Certificate(certifikat);
                 if (x509Certificate == null)
                 {
                     retCode = "-1";
@@ -74,7 +76,7 @@ namespace ISDSManager.Utility
                 ObsluhaSchranky.m_ActiveBox = isDsBox;
                 return true;
             }
-            catch (System.Exception ex)
+            catch (Exception ex)
             {
                 return ObsluhaSchranky.Chyba(ex, out retCode, out retMsg);
             }
@@ -131,7 +133,7 @@ namespace ISDSManager.Utility
                 retMsg = statusMessage;
                 return statusCode == 0;
             }
-            catch (System.Exception ex)
+            catch (Exception ex)
             {
                 return ObsluhaSchranky.Chyba(ex, out retCode, out retMsg);
             }
@@ -142,7 +144,7 @@ namespace ISDSManager.Utility
         /// </summary>
         private static string FillVysledek(ISDS.ISDSMessageInfo[] zpravy)
         {
-            System.Text.StringBuilder stringBuilder = new System.Text.StringBuilder();
+            StringBuilder stringBuilder = new StringBuilder();
             stringBuilder.AppendLine("dmID,dbIDSender,dmSender,dbIDRecipient,dmRecipient,dmAnnotation,dmSenderRefNumber,dmRecipientRefNumber,dmMessageStatus,dmDeliveryTime,dmAcceptanceTime,dmAttachmentSize");
             foreach (ISDS.ISDSMessageInfo zprava in zpravy)
             {
@@ -191,7 +193,7 @@ namespace ISDSManager.Utility
                     return false;
                 }
                 ISDS.ISDSDeliveredFiles soubory = zprava.DeliveredFiles;
-                System.Text.StringBuilder stringBuilder = new System.Text.StringBuilder();
+                StringBuilder stringBuilder = new StringBuilder();
                 stringBuilder.AppendLine("dmFileDescr,fileName");
                 for (int i = 0; i < soubory.Content.Length; i++)
                 {
@@ -212,7 +214,7 @@ namespace ISDSManager.Utility
                 mappingNames = stringBuilder.ToString();
                 return true;
             }
-            catch (System.Exception ex)
+            catch (Exception ex)
             {
                 return ObsluhaSchranky.Chyba(ex, out retCode, out retMsg);
             }
@@ -242,7 +244,7 @@ namespace ISDSManager.Utility
                 File.WriteAllBytes(fileName, zfo);
                 return true;
             }
-            catch (System.Exception ex)
+            catch (Exception ex)
             {
                 return ObsluhaSchranky.Chyba(ex, out retCode, out retMsg);
             }
@@ -295,7 +297,7 @@ namespace ISDSManager.Utility
                 retMsg = statusMessage;
                 return statusCode == 0;
             }
-            catch (System.Exception ex)
+            catch (Exception ex)
             {
                 return ObsluhaSchranky.Chyba(ex, out retCode, out retMsg);
             }
